@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using JalriMex.Common.UI;
 using JalriMex.CYBELIX.Common;
-using JalriMex.CYBELIX.Common.A4;
 using JalriMex.CYBELIX.IC.A4BasicDictionary;
 using JalriMex.CYBELIX.UI.Common;
 namespace JalriMex.CYBELIX.UI.A4.Common
