@@ -177,7 +177,7 @@ namespace JalriMex.CYBELIX.UI.A4.Common
                 this.treeList1.Nodes.Clear();
                 this.treeList1.Columns.Clear();
                 this.treeList1.KeyFieldName = treeSurc.KeyFieldName;
-                this.treeList1.ParentFieldName = treeSurc.KeyFieldName;
+                this.treeList1.ParentFieldName = treeSurc.ParentFieldName;
                 System.Windows.Forms.BindingSource bsTreeSrc = treeSurc.DataSource as System.Windows.Forms.BindingSource;
                 if (bsTreeSrc == null) return;
                 this.treeList1.DataSource = ((System.Data.DataSet)(bsTreeSrc.DataSource)).Tables[bsTreeSrc.DataMember];

@@ -39,6 +39,22 @@ namespace Tests
             return texts;
         }
 
+        /// <summary>Answers a file dialog: types path as the file name and presses Open or Save.</summary>
+        public static Action<Form> ChooseFile(string path)
+        {
+            return f =>
+            {
+                List<Control> all = All(f).ToList();
+                all.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
+                all.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            };
+        }
+
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)All(root).First(c => c.Name == name);
+        }
+
         public static IEnumerable<Control> All(Control root)
         {
             foreach (Control c in root.Controls)
