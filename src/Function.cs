@@ -872,13 +872,13 @@ namespace JalriMex.CYBELIX.UI.A4.Common
                 if (rows.Length == 1)
                     m_Grid.EditGrid.SetText(2, 13, rows[0]["UserFieldName"]);
                 else
-                    m_Grid.EditGrid.Cell(3, 12).Tag = null;
+                    m_Grid.EditGrid.Cell(3, 13).Tag = null;
 
                 rows = m_DsField.Tables[0].Select("TableColName='StrField3' AND UsedStatus=1");
                 if (rows.Length == 1)
                     m_Grid.EditGrid.SetText(4, 13, rows[0]["UserFieldName"]);
                 else
-                    m_Grid.EditGrid.Cell(5, 12).Tag = null;
+                    m_Grid.EditGrid.Cell(5, 13).Tag = null;
 
                 rows = m_DsField.Tables[0].Select("TableColName='StrField4' AND UsedStatus=1");
                 if (rows.Length == 1)

@@ -13,7 +13,7 @@ namespace JalriMex.CYBELIX.UI.Common
 
     /// <summary>
     /// 打印表格操作。模板为库旁 PrintTemplates 目录下的 名称.txt：每行一个表格行，单元格以 | 分隔，
-    /// 以 = 开头的单元格为取数单元格，= 后为数据列名（Tag）。
+    /// 单元格“文字=列名”的 = 后为取数的数据列名（Tag）。列表单据的模板末行为各列标题与列名。
     /// </summary>
     public static class GridOprs
     {
@@ -24,7 +24,7 @@ namespace JalriMex.CYBELIX.UI.Common
 
         public static bool InitGridForBind(CYGridCtl grid, string templateName)
         {
-            string file = Path.Combine(Path.GetDirectoryName(typeof(GridOprs).Assembly.Location), "PrintTemplates", templateName + ".txt");
+            string file = Path.Combine(Path.GetDirectoryName(new Uri(typeof(GridOprs).Assembly.CodeBase).LocalPath), "PrintTemplates", templateName + ".txt");
             if (!File.Exists(file))
                 return false;
 
@@ -36,10 +36,10 @@ namespace JalriMex.CYBELIX.UI.Common
                 string[] cells = lines[row].Split('|');
                 for (int col = 0; col < cells.Length; col++)
                 {
-                    if (cells[col].StartsWith("="))
-                        grid.EditGrid.Cell(col, row).Tag = cells[col].Substring(1);
-                    else
-                        grid.EditGrid.SetText(col, row, cells[col]);
+                    int tag = cells[col].IndexOf('=');
+                    grid.EditGrid.SetText(col, row, tag < 0 ? cells[col] : cells[col].Substring(0, tag));
+                    if (tag >= 0)
+                        grid.EditGrid.Cell(col, row).Tag = cells[col].Substring(tag + 1);
                 }
             }
             return true;

@@ -186,9 +186,9 @@ namespace JalriMex.Grid.Control
             doc.PrintPage += (s, e) =>
             {
                 Rectangle m = e.MarginBounds;
-                using (Font font = new Font(FontFamily.GenericSansSerif, 9f))
+                using (Font font = new Font("宋体", 9f))
                 {
-                    float h = font.GetHeight(e.Graphics) + 6;
+                    float h = font.GetHeight(e.Graphics) + 4;
                     float y = m.Top;
                     while (next < lines.Count && y + h <= m.Bottom)
                     {
@@ -196,9 +196,7 @@ namespace JalriMex.Grid.Control
                         float w = (float)m.Width / Math.Max(1, line.Length);
                         for (int i = 0; i < line.Length; i++)
                         {
-                            RectangleF cell = new RectangleF(m.Left + i * w, y, w, h);
-                            e.Graphics.DrawRectangle(Pens.Black, cell.X, cell.Y, cell.Width, cell.Height);
-                            e.Graphics.DrawString(line[i], font, Brushes.Black, cell);
+                            e.Graphics.DrawString(line[i], font, Brushes.Black, m.Left + i * w, y);
                         }
                         y += h;
                     }
