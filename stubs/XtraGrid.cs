@@ -22,6 +22,7 @@ namespace DevExpress.XtraGrid
             ReadOnly = true;
             AllowUserToAddRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            CurrentCellChanged += (s, e) => { if (mainView != null && CurrentRow != null) mainView.FocusedRowHandle = CurrentRow.Index; };
         }
 
         public GridView MainView
@@ -97,6 +98,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             foreach (GridColumn col in Columns)
                 if (col.FilterInfo.FilterString.Length > 0) filters.Add(col.FilterInfo.FilterString);
             view = new DataView(dt, string.Join(" AND ", filters), bs != null ? bs.Sort : "", DataViewRowState.CurrentRows);
+            focusedRowHandle = Math.Min(Math.Max(focusedRowHandle, 0), view.Count - 1);
             if (GridControl != null)
             {
                 GridControl.ShowView(view);
@@ -129,6 +131,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return focusedRowHandle; }
             set
             {
+                if (focusedRowHandle == value) return;
                 focusedRowHandle = value;
                 if (GridControl != null && value >= 0 && value < GridControl.Rows.Count)
                 {

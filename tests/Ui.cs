@@ -19,6 +19,7 @@ namespace Tests
         public static List<string> Answer(Action action, Action<Form> answer = null)
         {
             List<string> texts = new List<string>();
+            Exception failure = null;
             HashSet<Form> known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -29,13 +30,18 @@ namespace Tests
                     known.Add(f);
                     FieldInfo msg = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     if (msg != null) { texts.Add((string)msg.GetValue(f)); f.Close(); }
-                    else if (answer != null) answer(f);
+                    else if (answer != null)
+                    {
+                        try { answer(f); }
+                        catch (Exception ex) { failure = failure ?? ex; f.Close(); }
+                    }
                     else f.Close();
                 }
             };
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
+            if (failure != null) throw new Exception("answering a dialog failed", failure);
             return texts;
         }
 
