@@ -44,6 +44,8 @@ namespace JalriMex.CYBELIX.UI.A4.Common
             bindAttr = SetDataBind(ds, "A4Attr");
             gridAttr.DataSource = bindAttr;
             gridViewAttr.Columns["AttrID"].Visible = false;
+            gridViewAttr.Columns["FileName"].Caption = "文件名";
+            gridViewAttr.Columns["AddDate"].Caption = "添加日期";
         }
 
         public override void CtrlInit()

@@ -17,7 +17,7 @@ namespace DevExpress.XtraEditors
     public class LabelControl : Label
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public new LabelAutoSizeMode AutoSizeMode
+        public LabelAutoSizeMode AutoSizeMode
         {
             get { return AutoSize ? LabelAutoSizeMode.Horizontal : LabelAutoSizeMode.None; }
             set { AutoSize = value != LabelAutoSizeMode.None; }

@@ -104,7 +104,10 @@ namespace DevExpress.XtraGrid.Views.Grid
                 GridControl.ShowView(view);
                 foreach (GridColumn col in Columns)
                     if (GridControl.Columns.Contains(col.FieldName))
+                    {
                         GridControl.Columns[col.FieldName].Visible = col.Visible;
+                        GridControl.Columns[col.FieldName].HeaderText = col.Caption;
+                    }
             }
         }
 
@@ -168,9 +171,17 @@ namespace DevExpress.XtraGrid.Columns
         private bool visible = true;
         private ColumnFilterInfo filterInfo = new ColumnFilterInfo();
 
-        internal GridColumn(GridView view, string fieldName) { this.view = view; FieldName = fieldName; }
+        private string caption;
+
+        internal GridColumn(GridView view, string fieldName) { this.view = view; FieldName = caption = fieldName; }
 
         public string FieldName { get; private set; }
+
+        public string Caption
+        {
+            get { return caption; }
+            set { caption = value; view.RefreshData(); }
+        }
 
         public bool Visible
         {
