@@ -56,6 +56,17 @@ namespace JalriMex.CYBELIX.UI.A4.Common
 
         #endregion
 
+        /// <summary>
+        /// 当前选中的附件行，未选中时提示并返回 null
+        /// </summary>
+        private DataRow SelectedAttr()
+        {
+            DataRow row = gridViewAttr.GetDataRow(gridViewAttr.FocusedRowHandle);
+            if (row == null)
+                Func.ShowMessage("请选择附件！");
+            return row;
+        }
+
         #region ##Event
 
         private void btnAdd_Click(object sender, EventArgs e)
@@ -70,24 +81,18 @@ namespace JalriMex.CYBELIX.UI.A4.Common
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            DataRow row = gridViewAttr.GetDataRow(gridViewAttr.FocusedRowHandle);
+            DataRow row = SelectedAttr();
             if (row == null)
-            {
-                Func.ShowMessage("请选择附件！");
                 return;
-            }
             new AssetCard().AttrDelete(Convert.ToInt32(row["AttrID"]));
             FormLoad();
         }
 
         private void btnSaveAs_Click(object sender, EventArgs e)
         {
-            DataRow row = gridViewAttr.GetDataRow(gridViewAttr.FocusedRowHandle);
+            DataRow row = SelectedAttr();
             if (row == null)
-            {
-                Func.ShowMessage("请选择附件！");
                 return;
-            }
             SaveFileDialog dlg = new SaveFileDialog();
             dlg.FileName = row["FileName"].ToString();
             if (dlg.ShowDialog(this) == DialogResult.OK)
