@@ -173,12 +173,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItemTextEdit CreateProperties() { return new RepositoryItemDateEdit(); }
         public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
 
-        public DateTime DateTime
-        {
-            get { return EditValue is DateTime ? (DateTime)EditValue : DateTime.MinValue; }
-            set { EditValue = value; }
-        }
-
         public override object EditValue
         {
             get { return base.EditValue; }
@@ -310,17 +304,7 @@ namespace DevExpress.XtraEditors.Controls
         public bool Visible { get; set; } = true;
     }
 
-    public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo>
-    {
-        public LookUpColumnInfo this[string fieldName]
-        {
-            get
-            {
-                foreach (LookUpColumnInfo c in this) if (c.FieldName == fieldName) return c;
-                return null;
-            }
-        }
-    }
+    public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo> { }
 }
 
 namespace DevExpress.XtraEditors.Repository

@@ -220,11 +220,6 @@ namespace DevExpress.XtraTreeList.Columns
             return c;
         }
 
-        public TreeListColumn this[string fieldName]
-        {
-            get { return Find(c => c.FieldName == fieldName); }
-        }
-
         public new void Clear()
         {
             base.Clear();
@@ -250,8 +245,6 @@ namespace DevExpress.XtraTreeList.Nodes
         internal DataRow Row { get; private set; }
 
         public new TreeListNodes Nodes { get; private set; }
-
-        public TreeListNode ParentNode { get { return Parent as TreeListNode; } }
 
         public object GetValue(string fieldName)
         {
