@@ -100,8 +100,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             view = new DataView(dt, string.Join(" AND ", filters), bs != null ? bs.Sort : "", DataViewRowState.CurrentRows);
             focusedRowHandle = Math.Min(Math.Max(focusedRowHandle, 0), view.Count - 1);
             if (GridControl != null)
-            {
                 GridControl.ShowView(view);
+            ApplyColumns();
+        }
+
+        /// <summary>Shows each column's caption and visibility in the grid.</summary>
+        internal void ApplyColumns()
+        {
+            if (GridControl != null)
+            {
                 foreach (GridColumn col in Columns)
                     if (GridControl.Columns.Contains(col.FieldName))
                     {
@@ -180,13 +187,13 @@ namespace DevExpress.XtraGrid.Columns
         public string Caption
         {
             get { return caption; }
-            set { caption = value; view.RefreshData(); }
+            set { caption = value; view.ApplyColumns(); }
         }
 
         public bool Visible
         {
             get { return visible; }
-            set { visible = value; view.RefreshData(); }
+            set { visible = value; view.ApplyColumns(); }
         }
 
         public ColumnFilterInfo FilterInfo
