@@ -106,8 +106,8 @@ namespace JalriMex.CYBELIX.UI.A4.Common
             if (rowHand != -1)
             {
                 gridView.ClearSelection();
-                gridView.FocusedRowHandle = gridView.GetRowHandle(rowHand);
-                gridView.SelectRow(gridView.GetRowHandle(rowHand));
+                gridView.FocusedRowHandle = rowHand;
+                gridView.SelectRow(rowHand);
             }
         }
 

@@ -72,9 +72,9 @@ namespace Tests
                 Assert.Same(bind.DataSource, A4.Function.GetGridDataSource(view.GridControl));
                 Assert.Equal(2, A4.Function.GetRowHandle(view, "Code", "A"));
                 Assert.Equal(-1, A4.Function.GetRowHandle(view, "Code", "Z"));
-                A4.Function.SelectCurrentItem(view, "Code", "B");
-                Assert.Equal(1, view.FocusedRowHandle);
-                Assert.True(view.GridControl.Rows[1].Selected);
+                A4.Function.SelectCurrentItem(view, "Code", "A");
+                Assert.Equal(2, view.FocusedRowHandle);
+                Assert.True(view.GridControl.Rows[2].Selected);
 
                 A4.Function.SetGridFilter(view, "Kind", "X");
                 Assert.False(view.Columns["Kind"].Visible);
