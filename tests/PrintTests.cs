@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using JalriMex.CYBELIX.UI.A4.Common;
 using JalriMex.Grid.Control;
@@ -63,6 +65,14 @@ namespace Tests
             for (int i = 0; i < 300 && PdfCount() == before; i++)
                 Thread.Sleep(100);
             Assert.Equal(before + 1, PdfCount());
+            string pdf = Directory.GetFiles(PdfDir, "*.pdf").OrderBy(File.GetLastWriteTime).Last(), text = "";
+            for (int i = 0; i < 50 && !text.Contains("900"); i++, Thread.Sleep(100))
+            {
+                Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 });
+                text = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+            }
+            Assert.Contains("900", text);
         }
     
         [Fact]
@@ -161,6 +171,7 @@ namespace Tests
             Assert.Equal(new[] { "资产用途||生产|||", "生产厂家||华东机床|||", "保修期限|||||", "维护单位|||||" }, lines.Skip(11).Take(4));
             Assert.Equal("会计方案|||||", lines[15]);
             Assert.Equal("资产原值|125,000.50|重估价值||累计折旧额|0.00", lines[16]);
+            Assert.EndsWith("|月折旧率|0.026944", lines[17]);
             Assert.Equal("使用期数|120|已用期数||可用期数|", lines[19]);
             Assert.Equal("税务方案|||||", lines[22]);
             Assert.Equal("资产原值|125,000.50|重估价值||累计折旧额|0.00", lines[23]);

@@ -43,8 +43,8 @@ namespace Tests
             Exec("INSERT INTO \"A4AssCard\" (\"CardID\", \"OrgnID\", \"CardNO\", \"CardName\", \"OMoney\", \"PurDate\", \"StrField1\", \"StrField2\") " +
                  "VALUES (@p0, @p1, 'KP-T1', '数控车床', 125000.5, '2025-03-15', '生产', '华东机床')", card, org);
             for (int i = 0; i < schemeIds.Length; i++)
-                Exec("INSERT INTO \"A4AssCardDpr\" (\"CardID\", \"DprSchmID\", \"AcOrgMoney\", \"CumuDrpMoney\", \"TotalPeriod\", \"DprMthdName\") " +
-                     "VALUES (@p0, @p1, 125000.5, 0, @p2, @p3)", card, schemeIds[i], periods[i], "方法" + i);
+                Exec("INSERT INTO \"A4AssCardDpr\" (\"CardID\", \"DprSchmID\", \"AcOrgMoney\", \"CumuDrpMoney\", \"TotalPeriod\", \"DprMthdName\", \"DprRate\") " +
+                     "VALUES (@p0, @p1, 125000.5, 0, @p2, @p3, 0.026944)", card, schemeIds[i], periods[i], "方法" + i);
             return card;
         }
     }

@@ -140,7 +140,7 @@ namespace JalriMex.Grid.Control
             if (value is DateTime)
                 return ((DateTime)value).ToString("yyyy-MM-dd");
             if (value is decimal || value is double)
-                return string.Format("{0:#,##0.00}", value);
+                return string.Format("{0:#,##0.00####}", value);
             return value == null ? "" : value.ToString();
         }
 
@@ -185,7 +185,10 @@ namespace JalriMex.Grid.Control
             doc.BeginPrint += (s, e) => next = 0;
             doc.PrintPage += (s, e) =>
             {
-                Rectangle m = e.MarginBounds;
+                // Drawn in points: Mono's printer reads display units as points.
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                Rectangle b = e.MarginBounds;
+                RectangleF m = new RectangleF(b.X * .72f, b.Y * .72f, b.Width * .72f, b.Height * .72f);
                 using (Font font = new Font("宋体", 9f))
                 {
                     float h = font.GetHeight(e.Graphics) + 4;
