@@ -210,6 +210,7 @@ namespace JalriMex.CYBELIX.UI.A4.Common
                     this.treeList1.Hide();
                     JalriMex.CYBELIX.Common.Func.ShowMessage("保存成功！");
                 }
+                dlg.Dispose();
             }
             catch (Exception ex)
             {

@@ -134,7 +134,7 @@ namespace JalriMex.CYBELIX.UI.A4.Common
         /// <returns></returns>
         public DataSet OrgnFieldNameGet()
         {
-            return new AssetCard().OrgnFieldNameGet(JalriMex.CYBELIX.Common.Variable.OrgID);
+            return new AssetCard().OrgnFieldNameGet(m_AssOrgnId);
         }
 
         /// <summary>
@@ -307,6 +307,7 @@ namespace JalriMex.CYBELIX.UI.A4.Common
             frmEdit.Kind = 0;
             frmEdit.IsAllowEdit = true;
             frmEdit.ShowDialog();
+            frmEdit.Dispose();
         }
         #endregion
     }

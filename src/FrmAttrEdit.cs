@@ -71,11 +71,13 @@ namespace JalriMex.CYBELIX.UI.A4.Common
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dlg = new OpenFileDialog();
-            if (dlg.ShowDialog(this) == DialogResult.OK)
+            using (OpenFileDialog dlg = new OpenFileDialog())
             {
-                new AssetCard().AttrAdd(BillID, CardID, Kind, Path.GetFileName(dlg.FileName), File.ReadAllBytes(dlg.FileName));
-                FormLoad();
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    new AssetCard().AttrAdd(BillID, CardID, Kind, Path.GetFileName(dlg.FileName), File.ReadAllBytes(dlg.FileName));
+                    FormLoad();
+                }
             }
         }
 
@@ -93,10 +95,11 @@ namespace JalriMex.CYBELIX.UI.A4.Common
             DataRow row = SelectedAttr();
             if (row == null)
                 return;
-            SaveFileDialog dlg = new SaveFileDialog();
-            dlg.FileName = row["FileName"].ToString();
-            if (dlg.ShowDialog(this) == DialogResult.OK)
-                File.WriteAllBytes(dlg.FileName, new AssetCard().AttrDataGet(Convert.ToInt32(row["AttrID"])));
+            using (SaveFileDialog dlg = new SaveFileDialog { FileName = row["FileName"].ToString() })
+            {
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    File.WriteAllBytes(dlg.FileName, new AssetCard().AttrDataGet(Convert.ToInt32(row["AttrID"])));
+            }
         }
 
         private void btnClose_Click(object sender, EventArgs e)

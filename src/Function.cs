@@ -243,10 +243,11 @@ namespace JalriMex.CYBELIX.UI.A4.Common
         {
             // Rows already Deleted are skipped. SetAdded and SetModified throw unless a row is
             // Unchanged, so the Added and Modified cases expect rows whose changes were already
-            // accepted. Any other rowState value leaves the rows as they are.
+            // accepted. Any other rowState value leaves the rows as they are. The loop runs over
+            // Select's copy of the rows, as deleting an Added row removes it from the table.
             foreach (DataTable dt in ds.Tables)
             {
-                foreach (DataRow dr in dt.Rows)
+                foreach (DataRow dr in dt.Select())
                 {
                     if (dr.RowState != DataRowState.Deleted)
                     {
@@ -1183,20 +1184,20 @@ namespace JalriMex.CYBELIX.UI.A4.Common
                 // one name, rows rowStart+7 through rowEnd are hidden. With two names, rows from
                 // rowStart+14 are hidden. A null list, an empty list or more than three names
                 // hides the whole section and fills nothing.
-                if (DprSchmNames.Count == 1)
+                if (DprSchmNames != null && DprSchmNames.Count == 1)
                 {
                     m_Grid.EditGrid.SetText(0, rowIndex, DprSchmNames[0]);
 
                     m_Grid.EditGrid.Rows(rowIndex + 7, rowEnd).Hidden = true;
                 }
-                else if (DprSchmNames.Count == 2)
+                else if (DprSchmNames != null && DprSchmNames.Count == 2)
                 {
                     m_Grid.EditGrid.SetText(0, rowIndex, DprSchmNames[0]);
                     m_Grid.EditGrid.SetText(0, rowIndex + 7, DprSchmNames[1]);
 
                     m_Grid.EditGrid.Rows(rowIndex + 14, rowEnd).Hidden = true;
                 }
-                else if (DprSchmNames.Count == 3)
+                else if (DprSchmNames != null && DprSchmNames.Count == 3)
                 {
                     m_Grid.EditGrid.SetText(0, rowIndex, DprSchmNames[0]);
                     m_Grid.EditGrid.SetText(0, rowIndex + 7, DprSchmNames[1]);
@@ -1269,10 +1270,10 @@ namespace JalriMex.CYBELIX.UI.A4.Common
                             m_Grid.EditGrid.SetText(3, rowIndex, drows[0][m_Grid.EditGrid.Cell(3, rowIndex).Tag.ToString()]);
                     }
                 }
-                // This skips past the last value row of block 1 and the name row of block 2.
+                // This lands on block 2's first value row, whether block 1 was filled or not.
                 // Example: with rowStart 15, block 1's values end on row 21, so this lands on row
                 // 23, just below the name on row 22.
-                rowIndex += 2;
+                rowIndex = rowStart + 8;
                 if (ds.Tables.IndexOf("A4AssCardDpr2") != -1)
                 {
                     DataRow[] drows = ds.Tables["A4AssCardDpr2"].Select(cardIdString);
@@ -1326,7 +1327,7 @@ namespace JalriMex.CYBELIX.UI.A4.Common
                     }
                 }
 
-                rowIndex += 2;
+                rowIndex = rowStart + 15;
                 if (ds.Tables.IndexOf("A4AssCardDpr3") != -1)
                 {
                     DataRow[] drows = ds.Tables["A4AssCardDpr3"].Select(cardIdString);

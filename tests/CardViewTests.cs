@@ -57,9 +57,11 @@ namespace Tests
         {
             string org = TestDb.NewUnit(new object[] { "s1", "01", "会计方案", 1 }, new object[] { "s2", "02", "税务方案", 1 });
             string card = TestDb.NewCard(org, new[] { "s1" }, new[] { 12 });
+            JalriMex.CYBELIX.Common.Variable.OrgID = TestDb.NewId("O");
             FrmAssCardView frm = null;
             var texts = Ui.Answer(() => frm = new FrmAssCardView(card, org));
             Assert.Equal(new[] { "折旧方案数据错误！" }, texts);
+            Assert.Equal("资产用途", frm.assCardFieldInfo1.labFieldName1.Text);
             Assert.False(frm.xTabPageDprSchm1.PageVisible || frm.xTabPageDprSchm2.PageVisible || frm.xTabPageDprSchm3.PageVisible);
             frm.Dispose();
         }

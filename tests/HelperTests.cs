@@ -169,6 +169,8 @@ namespace Tests
             A4.Function.SetControlBinding(box, "EditValue", bind, "Name");
             bind.Position = bind.Find("Code", "D");
             Assert.Equal("丁", box.Text);
+            A4.Function.SetDtRowsModified(ds, DataRowState.Deleted);
+            Assert.Equal(0, dest.Rows.Count);
 
             Assert.True(A4.Function.IsDecimal("12.5"));
             Assert.False(A4.Function.IsDecimal("abc"));

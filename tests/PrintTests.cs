@@ -151,7 +151,7 @@ namespace Tests
 
         private static List<string> PrintCard(string card, DataSet ds, params string[] schemes)
         {
-            Function.BillPrint print = new Function.BillPrint { DprSchmNames = schemes.ToList() };
+            Function.BillPrint print = new Function.BillPrint { DprSchmNames = schemes.Length > 0 ? schemes.ToList() : null };
             Ui.Answer(() => print.PrintAssCardData(card, ds, false));
             return Lines(print);
         }
@@ -181,6 +181,12 @@ namespace Tests
             Assert.Equal(36, lines.Count);
             Assert.Equal("代用方案|||||", lines[29]);
             Assert.Equal(15, PrintCard(card, ds).Count);
+
+            ds = ds.Copy();
+            ds.Tables.Remove("A4AssCardDpr1");
+            lines = PrintCard(card, ds, "会计方案", "税务方案");
+            Assert.Equal("资产原值||重估价值||累计折旧额|", lines[16]);
+            Assert.Equal("资产原值|125,000.50|重估价值||累计折旧额|0.00", lines[23]);
             frm.Dispose();
         }
     }
