@@ -1081,7 +1081,7 @@ namespace JalriMex.CYBELIX.UI.A4.Common
                 if (!JalriMex.CYBELIX.UI.Common.GridOprs.InitGridForBind(m_Grid, "A4AssCard"))
                     return;
 
-                SetAssCardext(cardId, assCardDs);
+                SetAssCardText(cardId, assCardDs);
                 SetAssCardFieldNameText(cardId, assCardDs);
                 SetAssCardDprText(cardId, assCardDs);
                 m_Grid.NeedSavePreviewSet = true;
@@ -1097,7 +1097,7 @@ namespace JalriMex.CYBELIX.UI.A4.Common
             /// 1, 3 and 5 are filled wherever the template put a column name in the cell's Tag. The
             /// card ID must match at least one row of "A4AssCard".
             /// </summary>
-            private void SetAssCardext(string cardId, DataSet ds)
+            private void SetAssCardText(string cardId, DataSet ds)
             {
                 string filterStr = "CardID='" + cardId + "'";
                 DataRow[] rows = ds.Tables["A4AssCard"].Select(filterStr);
