@@ -60,19 +60,19 @@ namespace JalriMex.CYBELIX.UI.A4.Common
             MergeDT(this._DSMain, ds.Tables[0]);
 
             //对表1
-            DataTable ds1 = ds.Tables[1].Copy();
-            ds1.TableName = "A4AssCardDpr1";
-            MergeDT(this._DSMain, ds1);
+            DataTable dt1 = ds.Tables[1].Copy();
+            dt1.TableName = "A4AssCardDpr1";
+            MergeDT(this._DSMain, dt1);
 
             //对表2
-            DataTable ds2 = ds.Tables[1].Copy();
-            ds2.TableName = "A4AssCardDpr2";
-            MergeDT(this._DSMain, ds2);
+            DataTable dt2 = ds.Tables[1].Copy();
+            dt2.TableName = "A4AssCardDpr2";
+            MergeDT(this._DSMain, dt2);
 
             //对表3
-            DataTable ds3 = ds.Tables[1].Copy();
-            ds3.TableName = "A4AssCardDpr3";
-            MergeDT(this._DSMain, ds3);
+            DataTable dt3 = ds.Tables[1].Copy();
+            dt3.TableName = "A4AssCardDpr3";
+            MergeDT(this._DSMain, dt3);
 
 
             //取自定义信息设置名

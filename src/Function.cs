@@ -530,9 +530,9 @@ namespace JalriMex.CYBELIX.UI.A4.Common
             foreach (DataRow row in dtSurc.Rows)
             {
                 string value = row[keyFieled].ToString();
-                string filed = keyFieled + "='" + value + "'";
+                string filterString = keyFieled + "='" + value + "'";
 
-                DataRow[] rows = dtDest.Select(filed);
+                DataRow[] rows = dtDest.Select(filterString);
                 if (rows.Length <= 0)
                 {
                     DataRow newRow = dtDest.NewRow();
