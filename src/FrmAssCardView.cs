@@ -144,8 +144,7 @@ namespace JalriMex.CYBELIX.UI.A4.Common
         public void SetCardFieldName(DataTable dt)
         {
             // "1=1" selects every row; the point of the Select is the sort by ListOrder.
-            string where = "1=1";
-            DataRow[] gRows = dt.Select(where, "ListOrder");
+            DataRow[] gRows = dt.Select("1=1", "ListOrder");
             foreach (DataRow r in gRows)
             {
                 // ListOrder 1 to 6 maps to fixed label and text box pairs; other values are

@@ -152,8 +152,7 @@ namespace JalriMex.CYBELIX.UI.A4.Common
         {
             // If no node has that key, the focused node is set to null.
             tree.Focus();
-            string key = tree.KeyFieldName;
-            tree.FocusedNode = tree.FindNodeByFieldValue(key, keyValue);
+            tree.FocusedNode = tree.FindNodeByFieldValue(tree.KeyFieldName, keyValue);
         }
 
         /// <summary>
@@ -181,8 +180,7 @@ namespace JalriMex.CYBELIX.UI.A4.Common
             if (bind == null)
                 return null;
 
-            DataSet ds = bind.DataSource as DataSet;
-            return ds;
+            return bind.DataSource as DataSet;
         }
 
         /// <summary>
@@ -660,8 +658,7 @@ namespace JalriMex.CYBELIX.UI.A4.Common
             string connStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName
                 + ";Extended Properties=\"Excel 8.0;HDR=YES;IMEX=" + strRead + "\"";
 
-            OleDbConnection oleConn = new OleDbConnection(connStr);
-            return oleConn;
+            return new OleDbConnection(connStr);
         }
         #endregion
 

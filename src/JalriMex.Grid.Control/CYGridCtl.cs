@@ -196,7 +196,7 @@ namespace JalriMex.Grid.Control
                     while (next < lines.Count && y + h <= m.Bottom)
                     {
                         string[] line = lines[next++];
-                        float w = (float)m.Width / Math.Max(1, line.Length);
+                        float w = m.Width / Math.Max(1, line.Length);
                         for (int i = 0; i < line.Length; i++)
                         {
                             e.Graphics.DrawString(line[i], font, Brushes.Black, m.Left + i * w, y);
