@@ -1181,20 +1181,21 @@ namespace JalriMex.CYBELIX.UI.A4.Common
                 // one name, rows rowStart+7 through rowEnd are hidden. With two names, rows from
                 // rowStart+14 are hidden. A null list, an empty list or more than three names
                 // hides the whole section and fills nothing.
-                if (DprSchmNames != null && DprSchmNames.Count == 1)
+                int nameCount = DprSchmNames == null ? 0 : DprSchmNames.Count;
+                if (nameCount == 1)
                 {
                     m_Grid.EditGrid.SetText(0, rowIndex, DprSchmNames[0]);
 
                     m_Grid.EditGrid.Rows(rowIndex + 7, rowEnd).Hidden = true;
                 }
-                else if (DprSchmNames != null && DprSchmNames.Count == 2)
+                else if (nameCount == 2)
                 {
                     m_Grid.EditGrid.SetText(0, rowIndex, DprSchmNames[0]);
                     m_Grid.EditGrid.SetText(0, rowIndex + 7, DprSchmNames[1]);
 
                     m_Grid.EditGrid.Rows(rowIndex + 14, rowEnd).Hidden = true;
                 }
-                else if (DprSchmNames != null && DprSchmNames.Count == 3)
+                else if (nameCount == 3)
                 {
                     m_Grid.EditGrid.SetText(0, rowIndex, DprSchmNames[0]);
                     m_Grid.EditGrid.SetText(0, rowIndex + 7, DprSchmNames[1]);
